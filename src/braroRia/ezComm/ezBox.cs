@@ -458,7 +458,7 @@ namespace braroRia.ezComm
                 (ushort)5,                                                      // CommandEBoxEntry
                 (byte)8,                                                        // ssidx = 8
                 8,                                                              // taille : 8 caracteres
-                ezDico.EntryType.String,
+                ezDico.EntryType.t_string,
                 (ushort)8
             );//searsh CommandEBoxEntry
 
@@ -522,7 +522,7 @@ namespace braroRia.ezComm
                 (ushort)5,                                                      // CommandEBoxEntry
                 (byte)5,                                                        // ssidx = 5
                 8,                                                              // taille : 8 caracteres
-                ezDico.EntryType.String,
+                ezDico.EntryType.t_string,
                 (ushort)8
             );//searsh CommandEBoxEntry
 

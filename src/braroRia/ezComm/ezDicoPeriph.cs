@@ -26,5 +26,6 @@ namespace braroRia.ezComm
         e_RoueMSP_6,
         e_RoueSTM_7,
         e_RoueMSP_7,
+        e_Box,
     }
 }

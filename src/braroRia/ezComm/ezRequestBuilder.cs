@@ -755,7 +755,7 @@ namespace braroRia.ezComm
             // Flash and reboot commands all carry one byte naming the operation, and can be sent
             // to any peripheral passed in.
             byte[] data = new byte[1];
-            data[0] = (byte)ezDicoFlashCmd.e_CMD_SAVE_USER_DATA;
+            data[0] = (byte)ezFlashCmd.e_SaveUserParam;
             return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
 
@@ -766,7 +766,7 @@ namespace braroRia.ezComm
         public static ezRequestTrame BuildSaveDefaultFlash(ezDicoPeriph periph, bool useSession = false)
         {
             byte[] data = new byte[1];
-            data[0] = (byte)ezDicoFlashCmd.e_CMD_SAVE_DEFAULT_DATA;
+            data[0] = (byte)ezFlashCmd.e_SaveDefaultParam;
             return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
         
@@ -777,7 +777,7 @@ namespace braroRia.ezComm
         public static ezRequestTrame BuilRestoreUserFlash(ezDicoPeriph periph, bool useSession = false)
         {
             byte[] data = new byte[1];
-            data[0] = (byte)ezDicoFlashCmd.e_CMD_RESTORE_USER_DATA;
+            data[0] = (byte)ezFlashCmd.e_RestoreUserParam;
             return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
 
@@ -788,7 +788,7 @@ namespace braroRia.ezComm
         public static ezRequestTrame BuildRestoreDefaultFlash(ezDicoPeriph periph, bool useSession = false)
         {
             byte[] data = new byte[1];
-            data[0] = (byte)ezDicoFlashCmd.e_CMD_RESTORE_DEFAULT_DATA;
+            data[0] = (byte)ezFlashCmd.e_RestoreDefaultParam;
             return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
 
@@ -799,7 +799,7 @@ namespace braroRia.ezComm
         public static ezRequestTrame BuildEraseUserFlash(ezDicoPeriph periph, bool useSession = false)
         {
             byte[] data = new byte[1];
-            data[0] = (byte)ezDicoFlashCmd.e_CMD_ERASE_USER_DATA;
+            data[0] = (byte)ezFlashCmd.e_EraseUserParam;
             return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
 
@@ -810,7 +810,7 @@ namespace braroRia.ezComm
         public static ezRequestTrame BuildEraseDefaultFlash(ezDicoPeriph periph, bool useSession = false)
         {
             byte[] data = new byte[1];
-            data[0] = (byte)ezDicoFlashCmd.e_CMD_ERASE_DEFAULT_DATA;
+            data[0] = (byte)ezFlashCmd.e_EraseDefaultParam;
             return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
 
@@ -821,7 +821,7 @@ namespace braroRia.ezComm
         public static ezRequestTrame BuildRebootCmd(ezDicoPeriph periph, bool useSession = false)
         {
             byte[] data = new byte[1];
-            data[0] = (byte)ezDicoFlashCmd.e_CMD_REBOOT;
+            data[0] = (byte)ezFlashCmd.e_RebootMsp;
             return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
 
@@ -917,7 +917,7 @@ namespace braroRia.ezComm
             {
                 // The length byte counts the bytes after the header and length bytes: 9 - 2 = 7.
                 req.data[1] = (byte)0x07;
-                req.data[2] = (byte)ezDicoTxC.e_TxC_DID_READ_REQ;
+                req.data[2] = (byte)requestType.getReqType;
                 req.data[3] = (byte)ezDicoSrc.e_Src_APP;               
                 //Data field
                 req.data[4] = (byte)idxPeriph; //periph
@@ -949,7 +949,7 @@ namespace braroRia.ezComm
                 req.data[6] = (byte)0;
                 req.data[7] = (byte)0;
                 req.data[8] = (byte)0;
-                req.data[9] = (byte)ezDicoTxC.e_TxC_DID_READ_REQ;
+                req.data[9] = (byte)requestType.getReqType;
                 req.data[10] = (byte)ezDicoSrc.e_Src_APP;
                 //Data Field
                 req.data[11] = (byte)idxPeriph;
@@ -1010,7 +1010,7 @@ namespace braroRia.ezComm
             if (!useSession)
             {
                 req.data[1] = dataLen;
-                req.data[2] = (byte)ezDicoTxC.e_TxC_DID_WRITE_REQ;
+                req.data[2] = (byte)requestType.setReqType;
                 req.data[3] = (byte)ezDicoSrc.e_Src_APP;               
                 //Data Field
                 req.data[4] = (byte)idxPeriph;
@@ -1041,7 +1041,7 @@ namespace braroRia.ezComm
                 req.data[6] = (byte)0;
                 req.data[7] = (byte)0;
                 req.data[8] = (byte)0;
-                req.data[9] = (byte)ezDicoTxC.e_TxC_DID_WRITE_REQ;
+                req.data[9] = (byte)requestType.setReqType;
                 req.data[10] = (byte)ezDicoSrc.e_Src_APP;
                 //Data Field
                 req.data[11] = (byte)idxPeriph;
@@ -1081,10 +1081,10 @@ namespace braroRia.ezComm
         public static ezRequestTrame BuildSetLostRequest(ezDicoPeriph idxPeriph, short idx, byte ssIdx, byte dataLength, byte[] data, bool useSession = false)
         {
             // The lost-message frame has the same layout as the write frame, but uses command
-            // e_TxC_DID_LOST_MESSAGE_REQ.
+            // setLostReqType.
             ezRequestTrame req;
             //Overall Length
-            byte dataLen = 10;
+            byte dataLen = 7;
             //Fields length
             dataLen += dataLength;
             if (!useSession)
@@ -1102,7 +1102,7 @@ namespace braroRia.ezComm
             if (!useSession)
             {
                 req.data[1] = dataLen;
-                req.data[2] = (byte)ezDicoTxC.e_TxC_DID_LOST_MESSAGE_REQ;
+                req.data[2] = (byte)requestType.setLostReqType;
                 req.data[3] = (byte)ezDicoSrc.e_Src_APP;
                 //Data Field
                 req.data[4] = (byte)idxPeriph;
@@ -1129,7 +1129,7 @@ namespace braroRia.ezComm
                 req.data[6] = (byte)0;
                 req.data[7] = (byte)0;
                 req.data[8] = (byte)0;
-                req.data[9] = (byte)ezDicoTxC.e_TxC_DID_LOST_MESSAGE_REQ;
+                req.data[9] = (byte)requestType.setLostReqType;
                 req.data[10] = (byte)ezDicoSrc.e_Src_APP;
                 //Data Field
                 req.data[11] = (byte)idxPeriph;
@@ -1416,7 +1416,7 @@ namespace braroRia.ezComm
                 //Verif
                 switch (req.data[2])
                 {
-                    case ((byte)ezDicoTxC.e_TxC_DID_READ_REQ):
+                    case ((byte)requestType.getReqType):
                         if (resp.length != req.expectedResponseLength)
                         {
                             success = false;
@@ -1443,7 +1443,7 @@ namespace braroRia.ezComm
 
                         if (success)
                         {
-                            if (resp.data[2] != (byte)ezDicoRsp.e_Rsp_pOK)
+                            if (resp.data[2] != (byte)requestType.getRespType)
                             {
                                 success = false;
                             }
@@ -1461,7 +1461,7 @@ namespace braroRia.ezComm
 
                         break;
 
-                    case ((byte)ezDicoTxC.e_TxC_DID_WRITE_REQ):
+                    case ((byte)requestType.setReqType):
                         if (resp.length != req.expectedResponseLength)
                         {
                             success = false;
@@ -1487,9 +1487,9 @@ namespace braroRia.ezComm
 
                         if (success)
                         {
-                            // A successful write is reported as a status frame of type e_Rsp_pErr
+                            // A successful write is reported as a status frame of type setRespType
                             // whose code byte is e_TxErr_OK. Both bytes must match for success.
-                            if (resp.data[2] != (byte)ezDicoRsp.e_Rsp_pErr)
+                            if (resp.data[2] != (byte)requestType.setRespType)
                             {
                                 success = false;
                             }
@@ -1523,7 +1523,7 @@ namespace braroRia.ezComm
                 //Verif
                 switch (req.data[9])
                 {
-                    case ((byte)ezDicoTxC.e_TxC_DID_READ_REQ):
+                    case ((byte)requestType.getReqType):
                         if (resp.length != req.expectedResponseLength)
                         {
                             success = false;
@@ -1587,7 +1587,7 @@ namespace braroRia.ezComm
 
                         if (success)
                         {
-                            if (resp.data[6] != (byte)ezDicoRsp.e_Rsp_pOK)
+                            if (resp.data[6] != (byte)requestType.getRespType)
                             {
                                 success = false;
                             }
@@ -1604,7 +1604,7 @@ namespace braroRia.ezComm
                         }
 
                         break;
-                    case ((byte)ezDicoTxC.e_TxC_DID_WRITE_REQ):
+                    case ((byte)requestType.setReqType):
                         if (success)
                         {
                             if (resp.length != req.expectedResponseLength)
@@ -1665,9 +1665,9 @@ namespace braroRia.ezComm
 
                         if (success)
                         {
-                            // As in the non-session case, success is an e_Rsp_pErr frame whose
+                            // As in the non-session case, success is an setRespType frame whose
                             // code is e_TxErr_OK.
-                            if (resp.data[6] != (byte)ezDicoRsp.e_Rsp_pErr)
+                            if (resp.data[6] != (byte)requestType.setRespType)
                             {
                                 success = false;
                             }

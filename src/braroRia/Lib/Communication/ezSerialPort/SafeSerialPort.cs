@@ -6,9 +6,7 @@ namespace braroRia.Lib.Communication.ezSerialPort
 {
     public class SafeSerialPort : SerialPort
     {
-        public delegate void writeEventHandler(object sender, byte[] buffer, int offset, int count);
         public event writeEventHandler writeEvent;
-        public delegate void readEventHandler(object sender, byte[] buffer, int offset, int count);
         public event readEventHandler readEvent;
 
         public new void Open()
@@ -59,7 +57,12 @@ namespace braroRia.Lib.Communication.ezSerialPort
         }
         public new int ReadByte()
         {
-            return base.ReadByte();
+            int data = base.ReadByte();
+            if (readEvent != null)
+            {
+                readEvent(this, (byte)data);
+            }
+            return data;
         }
     }
 }
