@@ -599,7 +599,7 @@ namespace braroRia.ezDico
 							str += s32.ToString();
 							break;
 						case EntryType.t_string:
-							for (; i < eDesc._length; str += (bTab[i++]).ToString("s")) ;
+							for (; i < eDesc._length; str += (char)bTab[i++]) ;
 							break;
 						case EntryType.t_byteTab:
 							// The whole buffer is decoded as UTF-8, replacing anything built so
