@@ -120,6 +120,7 @@ namespace Tests
                 finally
                 {
                     wheel.Kill();
+                    File.Delete(port);
                 }
             }
         }

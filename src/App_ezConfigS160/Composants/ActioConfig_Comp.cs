@@ -63,10 +63,10 @@ namespace App_ezConfigS160.Composants
             
             // Bits 4-6 hold the hand type code and bit 7 holds the reverse flag; RefreshControl
             // and ToDicoConf use only these bits.
-            EntryConf e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 0x05, 0x16, 0x01, EntryType.t_u16, 0x0001));   // modeRatio;vitReverse;manuHand;HandType
+            EntryConf e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 0x05, 0x16, 0x01, EntryType.t_u8, 0x0001));   // modeRatio;vitReverse;manuHand;HandType
             e.OnValueChange += new System.EventHandler(ec_OnValueChange);
             _dc.addEntryConf(e);
-            e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 0x04, 0x0C, 0x01, EntryType.t_u16, 0x0001));   // corridorSel
+            e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 0x04, 0x0C, 0x01, EntryType.t_u8, 0x0001));   // corridorSel
             e.setValueString("1"); // Defaut type
             e.OnValueChange += new System.EventHandler(ec_OnValueChange);
             _dc.addEntryConf(e);

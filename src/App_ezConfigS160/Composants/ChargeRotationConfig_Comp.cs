@@ -44,7 +44,7 @@ namespace App_ezConfigS160.Composants
             // Init & Rafraichissement du dico
             _dc = new DicoConf();
             
-            EntryConf e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 0x05, 0x27, 0x01, EntryType.t_byte, 0x0001));   // RotationPlugged
+            EntryConf e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 0x05, 0x27, 0x01, EntryType.t_bool, 0x0001));   // RotationPlugged
             // Boolean.ToString gives "True", which Boolean.TryParse reads back, so the default is
             // rotation allowed.
             e.setValueString(true.ToString());

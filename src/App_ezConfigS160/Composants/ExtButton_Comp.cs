@@ -43,38 +43,38 @@ namespace App_ezConfigS160.Composants
 
             EntryConf ec;
 
-            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 31));
+            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 31, 1, EntryType.t_bool));
             ec.setValueString("True");
             ec.OnValueChange +=new EventHandler(ec_OnValueChange);
             _dc.addEntryConf(ec);
 
-            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 23));
+            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 23, 1, EntryType.t_bool));
             ec.setValueString("True");
             ec.OnValueChange += new EventHandler(ec_OnValueChange);
             _dc.addEntryConf(ec);
 
-            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 12, 1, EntryType.e_ByteTab, 1));
+            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 12, 1, EntryType.t_u8, 1));
             ec.setValueString("30");
             ec.OnValueChange += new EventHandler(ec_OnValueChange);
             _dc.addEntryConf(ec);
 
-            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 14, 1, EntryType.e_ByteTab, 1));
+            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 14, 1, EntryType.t_u8, 1));
             ec.setValueString("50");
             ec.OnValueChange += new EventHandler(ec_OnValueChange);
             _dc.addEntryConf(ec);
 
             // Voltages are stored in hundredths of a volt, so 1350 is shown as 13.5 V.
-            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 13, 2, EntryType.e_I2Tab, 1));
+            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 13, 2, EntryType.t_s16, 1));
             ec.setValueString("1350");
             ec.OnValueChange += new EventHandler(ec_OnValueChange);
             _dc.addEntryConf(ec);
 
-            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 15, 2, EntryType.e_I2Tab, 1));
+            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 15, 2, EntryType.t_s16, 1));
             ec.setValueString("1400");
             ec.OnValueChange += new EventHandler(ec_OnValueChange);
             _dc.addEntryConf(ec);
 
-            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 16, 2, EntryType.e_I2Tab, 1));
+            ec = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 16, 2, EntryType.t_s16, 1));
             ec.setValueString("1200");
             ec.OnValueChange += new EventHandler(ec_OnValueChange);
             _dc.addEntryConf(ec);

@@ -57,13 +57,13 @@ namespace App_ezConfigS160.Composants
             this.DicoConfig = new DicoConf();
 
             //-- create entries
-            EntryConf e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 24, 1, EntryType.e_bool, 1));
+            EntryConf e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 24, 1, EntryType.t_bool, 1));
             // Defaults are 24 V off and emergency value 1, which is index 0, "Move forward".
             e.setValueString(false.ToString());
             e.OnValueChange += new EventHandler(ec_OnValueChange);
             DicoConfig.addEntryConf(e);
 
-            e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 96, 1, EntryType.e_uint16_t, 1));
+            e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 96, 1, EntryType.t_u8, 1));
             e.setValueString((1).ToString());
             e.OnValueChange += new EventHandler(ec_OnValueChange);
             DicoConfig.addEntryConf(e);

@@ -49,49 +49,49 @@ namespace App_ezConfigS160.Composants
             this.DicoConfig = new DicoConf();
 
             //-- create entries
-            EntryConf e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 5, 20, 2, EntryType.e_int16_t, 1));
+            EntryConf e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 5, 20, 2, EntryType.t_s16, 1));
             e.setValueString((0).ToString());
             e.OnValueChange += new EventHandler(ec_OnValueChange);
             DicoConfig.addEntryConf(e);
 
-            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 5, 9, 2, EntryType.e_int16_t, 1));
+            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 5, 9, 2, EntryType.t_s16, 1));
             e.setValueString((0).ToString());
             e.OnValueChange += new EventHandler(ec_OnValueChange);
             DicoConfig.addEntryConf(e);
 
-            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 5, 21, 2, EntryType.e_int16_t, 1));
+            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 5, 21, 2, EntryType.t_s16, 1));
             e.setValueString((0).ToString());
             e.OnValueChange += new EventHandler(ec_OnValueChange);
             DicoConfig.addEntryConf(e);
 
-            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 5, 22, 1, EntryType.e_uint16_t, 1));
+            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 5, 22, 1, EntryType.t_u8, 1));
             e.setValueString((0).ToString());
             e.OnValueChange += new EventHandler(ec_OnValueChange);
             DicoConfig.addEntryConf(e);
 
-            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 4, 28,  1, EntryType.e_uint16_t, 1));
+            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 4, 28,  1, EntryType.t_u8, 1));
             e.setValueString((0).ToString());
             e.OnValueChange += new EventHandler(ec_OnValueChange);
             DicoConfig.addEntryConf(e);
 
             // "0" is not accepted by Boolean.TryParse, so until a real value is set this entry
             // reads back as false.
-            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 4, 33, 1, EntryType.e_bool, 1));
+            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 4, 33, 1, EntryType.t_bool, 1));
             e.setValueString((0).ToString());
             e.OnValueChange += new EventHandler(ec_OnValueChange);
             DicoConfig.addEntryConf(e);
 
-            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 8, 12, 1, EntryType.e_uint16_t, 1));
+            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 8, 12, 1, EntryType.t_u8, 1));
             e.setValueString((0).ToString());
             e.OnValueChange += new EventHandler(ec_OnValueChange);
             DicoConfig.addEntryConf(e);
 
             // The serial entry is the only one created without an initial value.
-            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 5, 8, 8, EntryType.e_string, 8));
+            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 5, 8, 8, EntryType.t_string, 8));
             e.OnValueChange += new EventHandler(ec_OnValueChange);
             DicoConfig.addEntryConf(e);
 
-            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 5, 70, 1, EntryType.e_uint16_t, 1));
+            e = new EntryConf(new EntryDesc(ezComm.ezDicoPeriph.e_RoueSTM, 5, 70, 1, EntryType.t_u8, 1));
             e.setValueString((0).ToString());
             e.OnValueChange += new EventHandler(ec_OnValueChange);
             DicoConfig.addEntryConf(e);

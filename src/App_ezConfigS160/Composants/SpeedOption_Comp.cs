@@ -85,70 +85,70 @@ namespace App_ezConfigS160.Composants
 			DicoConfig = new DicoConf();
 			// Control type defaults to 1, speed control. The type selector group is hidden, so the
 			// mode follows this entry.
-			EntryConf e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 29, 1, EntryType.e_unsigned8, 1));
+			EntryConf e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 29, 1, EntryType.t_u8, 1));
 			e.setValueString((1).ToString());
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);
 
-			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 43, 2, EntryType.e_unsigned16, 1));
+			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 43, 2, EntryType.t_u16, 1));
 			// Limits are stored in tenths: 3 becomes "30", which RefreshControl reads back into
 			// the field and shows as 3.0. From then on the fields hold tenths.
 			e.setValueString((maxPowerPos * 10).ToString());
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);
 
-			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 44, 2, EntryType.e_unsigned16, 1));
+			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 44, 2, EntryType.t_u16, 1));
 			e.setValueString((maxPowerNeg * 10).ToString());
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);
 
-			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 8, 2, EntryType.e_unsigned16, 1));
+			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 8, 2, EntryType.t_u16, 1));
 			e.setValueString((maxSpeedPos * 10).ToString());
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);
 
-			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 9, 2, EntryType.e_unsigned16, 1));
+			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 9, 2, EntryType.t_u16, 1));
 			e.setValueString((maxSpeedNeg * 10).ToString());
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);
 
-			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 11, 1, EntryType.e_unsigned8, 1));
+			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 11, 1, EntryType.t_u8, 1));
 			e.setValueString((Acc*10).ToString());
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);
 
 			// This entry gets no value here. Its reading in RefreshControl therefore goes through
 			// the parse fallback.
-			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 01, 1, EntryType.e_bool, 1));
+			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 01, 1, EntryType.t_bool, 1));
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);
 
-			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 04, 1, EntryType.e_bool, 1));
+			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 04, 1, EntryType.t_bool, 1));
 			e.setValueString(radioButton_DecelMotorBrake.Checked.ToString());
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);
 
-			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 05, 1, EntryType.e_bool, 1));
+			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 05, 1, EntryType.t_bool, 1));
 			e.setValueString(radioButton_ChangeDirDecel.Checked.ToString());
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);
 
-			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 06, 2, EntryType.e_unsigned16, 1));
+			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 06, 2, EntryType.t_u16, 1));
 			e.setValueString((0).ToString());
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);
 
-			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 07, 1, EntryType.e_bool, 1));
+			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 07, 1, EntryType.t_bool, 1));
 			e.setValueString(true.ToString());
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);
 
-			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 26, 2, EntryType.e_unsigned16, 1));
+			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 5, 26, 2, EntryType.t_u16, 1));
 			e.setValueString((60).ToString());
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);
 
-			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 10, 1, EntryType.e_bool, 1));
+			e = new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 10, 1, EntryType.t_bool, 1));
 			e.setValueString(true.ToString());
 			e.OnValueChange += new EventHandler(this.ec_OnValueChange);
 			DicoConfig.addEntryConf(e);

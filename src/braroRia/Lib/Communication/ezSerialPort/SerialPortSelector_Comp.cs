@@ -92,6 +92,7 @@ namespace braroRia.Lib.Communication.ezSerialPort
             this.cb_listePort.Name = "cb_listePort";
             this.cb_listePort.Size = new System.Drawing.Size(94, 21);
             this.cb_listePort.TabIndex = 13;
+            this.cb_listePort.SelectedIndexChanged += new System.EventHandler((sender, e) => this.CallOnSelectedPortChange());
             // 
             // SerialPortSelector_Comp
             // 
