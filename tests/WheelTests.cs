@@ -134,6 +134,25 @@ namespace Tests
         }
 
         [Fact]
+        public void PortSelectorOkCancelAndRetry()
+        {
+            string[] buttons = { "bp_Ok", "bp_Cancel", "bp_retry" };
+            PortSelector[] dialogs = new PortSelector[3];
+            for (int i = 0; i < 3; i++)
+            {
+                dialogs[i] = new PortSelector(new System.Collections.Generic.List<string> { Port, "/dev/ttyS0" });
+                dialogs[i].Show();
+                ((Button)dialogs[i].Controls[buttons[i]]).PerformClick();
+            }
+            Assert.True(dialogs[0].confirmed);
+            Assert.Equal(Port, dialogs[0].SelectedPortName);
+            Assert.False(dialogs[1].confirmed || dialogs[1].retryAsked);
+            Assert.Equal("", dialogs[1].SelectedPortName);
+            Assert.True(dialogs[2].retryAsked);
+            Assert.False(dialogs[2].confirmed);
+        }
+
+        [Fact]
         public void IsolatedRequestAnswersAndLeavesThePortClosed()
         {
             ezCommLink link = new ezCommLink();
