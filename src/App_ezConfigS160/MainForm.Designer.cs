@@ -59,6 +59,7 @@ namespace App_ezConfigS160
             // 
             // serialPortSelector_Comp1
             // 
+            this.serialPortSelector_Comp1.AutoSize = true;
             this.serialPortSelector_Comp1.Location = new System.Drawing.Point(12, 8);
             this.serialPortSelector_Comp1.Name = "serialPortSelector_Comp1";
             this.serialPortSelector_Comp1.Size = new System.Drawing.Size(171, 31);
