@@ -1665,7 +1665,7 @@ namespace braroRia.ezComm
 
                         if (success)
                         {
-                            // As in the non-session case, success is an setRespType frame whose
+                            // As in the non-session case, success is a setRespType frame whose
                             // code is e_TxErr_OK.
                             if (resp.data[6] != (byte)requestType.setRespType)
                             {
