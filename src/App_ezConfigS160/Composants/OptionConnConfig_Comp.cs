@@ -99,8 +99,9 @@ namespace App_ezConfigS160.Composants
             //commit to label
             cb_ExtDisch.Checked = b_extdisch;
             // The stored value is 1-based: 1 selects index 0 "Move forward", and 2 selects index 1
-            // "Move backward". Only 1 and 2 match an item of the combo.
-            cb_emergency_type.SelectedIndex = emergency_type - 1;
+            // "Move backward". Only 1 and 2 match an item of the combo; any other value leaves no
+            // selection, which ToText reports as invalid.
+            cb_emergency_type.SelectedIndex = (emergency_type <= cb_emergency_type.Items.Count) ? emergency_type - 1 : -1;
         }
 
         /// <summary>
