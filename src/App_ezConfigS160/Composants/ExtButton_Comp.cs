@@ -161,16 +161,16 @@ namespace App_ezConfigS160.Composants
             d = (Double)nud_NivLowBattExt.Value;
             ec = _dc.getEntryConf(ezDicoPeriph.e_RoueSTM, 5, 13);
             // 13.5 V is written as 1350.
-            ec.setValueString(((UInt16)(d * 100)).ToString());
+            ec.setValueString(((UInt16)Math.Round(d * 100)).ToString());
 
             ec = _dc.getEntryConf(ezDicoPeriph.e_RoueSTM, 5, 15);
             d = (Double)nud_NivMidBattExt.Value;
 
-            ec.setValueString(((UInt16)(d * 100)).ToString());
+            ec.setValueString(((UInt16)Math.Round(d * 100)).ToString());
 
             d = (Double)nud_NivEmptyBattExt.Value;
             ec = _dc.getEntryConf(ezDicoPeriph.e_RoueSTM, 5, 16);
-            ec.setValueString(((UInt16)(d * 100)).ToString());
+            ec.setValueString(((UInt16)Math.Round(d * 100)).ToString());
 
             ForbidRefreshEvent = false;
 
@@ -282,7 +282,8 @@ namespace App_ezConfigS160.Composants
 
             if ((Double.TryParse(tb_SocLoBatt.Text, out d1)) && (Double.TryParse(tb_SocMiBatt.Text, out d2)))
             {
-                if (d1 > (d2 - MinDeltaSoc))
+                // A green value below its minimum, such as a first digit being typed, moves nothing.
+                if ((d2 >= SocMi_MinValue) && (d1 > (d2 - MinDeltaSoc)))
                     tb_SocLoBatt.Text = Math.Max(0,d2-MinDeltaSoc).ToString();
             }
         }
