@@ -72,17 +72,17 @@ namespace ez_Config
 
         private void saveUser(string UserLog)
         {
-            System.IO.StreamWriter sw;
-            sw = new System.IO.StreamWriter(Application.StartupPath + "/LastLog", false);
+            System.IO.StreamWriter sw = null;
             try
             {
+                sw = new System.IO.StreamWriter(Application.StartupPath + "/LastLog", false);
                 sw.Write(UserLog);
             }
             catch (Exception)
             { }
             finally
             {
-                sw.Close();
+                if (sw != null) sw.Close();
             }
         }
 
