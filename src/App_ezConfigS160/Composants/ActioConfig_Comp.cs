@@ -474,6 +474,8 @@ namespace App_ezConfigS160.Composants
                     }
                     break;
             }
+            if (pb_HandleImg.Image != null)
+                pb_HandleImg.Image.Dispose();
             if (strimg != "")
             {
       pb_HandleImg.Image = Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("App_ezConfigS160.Images." + strimg));
