@@ -81,6 +81,8 @@ namespace Tests
             DicoConf written = speed.ControlDicoConf;
             Assert.Equal("0", Entry(written, 4, 29).getValueString());
             Assert.Equal("50", Entry(written, 4, 43).getValueString());
+            Entry(speed.DicoConfig, 4, 43).setValueString("1000");
+            Assert.Equal(100m, Ui.Find<NumericUpDown>(speed, "nud_SpeedPos2").Value);
 
             DicoConf identity = new DicoConf();
             identity.addEntryConf(new EntryConf(new EntryDesc(ezDicoPeriph.e_RoueSTM, 4, 28, 1, EntryType.t_u8)));
@@ -106,6 +108,8 @@ namespace Tests
             Assert.Equal("1600", Entry(ihm.ControlDicoConf, 5, 13).getValueString());
             Assert.Equal(new byte[] { 0x40, 0x06 }, Entry(ihm._dc, 5, 13).getValueByteTab());
 
+            Ui.Find<TextBox>(ihm, "tb_SocMiBatt").Text = "3";
+            Assert.Equal("30", Ui.Find<TextBox>(ihm, "tb_SocLoBatt").Text);
             Ui.Find<TextBox>(ihm, "tb_SocMiBatt").Text = "35";
             Assert.Equal("25", Ui.Find<TextBox>(ihm, "tb_SocLoBatt").Text);
             Assert.True(ihm.isValid());
@@ -121,6 +125,8 @@ namespace Tests
             Entry(option.DicoConfig, 4, 96).setValueString("2");
             Assert.Equal(1, Ui.Find<ComboBox>(option, "cb_emergency_type").SelectedIndex);
             Assert.Contains("Move backward", option.ToText());
+            Entry(option.DicoConfig, 4, 96).setValueString("3");
+            Assert.Contains("Invalid configuration", option.ToText());
             Ui.Find<ComboBox>(option, "cb_emergency_type").SelectedIndex = 0;
             Assert.Equal("1", Entry(option.ControlDicoConf, 4, 96).getValueString());
         }
