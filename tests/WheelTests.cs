@@ -160,7 +160,10 @@ namespace Tests
             ezRequestTrame get = ezRequestBuilder.BuildGetRequest(ezDicoPeriph.e_CmdMSP, 5, 8, 8);
             Assert.True(ezRequestBuilder.DecodeAck(get, link.IsolatedRequest(get)));
             Assert.False(link.serialPort.IsOpen);
-            link.ReservePort();
+            Assert.True(link.ReservePort());
+            Assert.True(link.serialPort.IsOpen);
+            // While the port is held, another request waits its 200 ms and gets no answer.
+            Assert.Null(link.IsolatedRequest(get));
             Assert.True(link.serialPort.IsOpen);
             link.ReleasePort();
             Assert.False(link.serialPort.IsOpen);

@@ -52,20 +52,30 @@ namespace braroRia.ezComm
         /// Reserve access to the communication port.
         /// </summary>
         /// <param name="maxWait">Timeout (ms) for reserving the communication port.</param>
-        public void ReservePort(int maxWait = 200)
+        /// <returns>False if another user still holds the port after maxWait.</returns>
+        public bool ReservePort(int maxWait = 200)
         {
             if (serialPort != null)
             {
-                if (!serialPort.IsOpen)
-                    serialPort.Open();
-                // The port is opened before the semaphore is taken. If WaitOne times out, its
-                // result is ignored and the request goes on without holding the semaphore.
-                commSema.WaitOne(maxWait);
+                // The semaphore is taken before the port is opened, and a failed open gives it back.
+                if (!commSema.WaitOne(maxWait))
+                    return false;
+                try
+                {
+                    if (!serialPort.IsOpen)
+                        serialPort.Open();
+                }
+                catch
+                {
+                    commSema.Release();
+                    throw;
+                }
             }
+            return true;
         }//ReservePort
 
         /// <summary>
-        /// Let communication port free to use for all
+        /// Let communication port free to use for all. Only a successful ReservePort is released.
         /// </summary>
         public void ReleasePort()
         {
@@ -75,8 +85,6 @@ namespace braroRia.ezComm
                 // again.
                 if (serialPort.IsOpen)
                     serialPort.Close();
-                // Release is called even when the reserve timed out. The semaphore has a maximum
-                // of 1, so releasing it again throws SemaphoreFullException.
                 commSema.Release();
             }
         }//ReleasePort
@@ -88,12 +96,17 @@ namespace braroRia.ezComm
         /// <returns>Answer received. Null if error</returns>
         public ezRequestTrame IsolatedRequest(ezRequestTrame request)
         {
-            // The reserve, the request and the release run without try/finally, so an exception in
-            // Request leaves the port reserved and open.
-            ReservePort(maxPortWait);
-            ezRequestTrame ack = Request(request);
-            ReleasePort();
-            return ack;
+            // A port still held by another user after maxPortWait gives no answer.
+            if (!ReservePort(maxPortWait))
+                return null;
+            try
+            {
+                return Request(request);
+            }
+            finally
+            {
+                ReleasePort();
+            }
         }//IsolatedRequest(
 
         /// <summary>
