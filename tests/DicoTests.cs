@@ -73,6 +73,7 @@ namespace Tests
         [InlineData(EntryType.t_u32, 4, 1, "305419896", new byte[] { 0x78, 0x56, 0x34, 0x12 })]
         [InlineData(EntryType.t_s32, 4, 1, "-2", new byte[] { 0xFE, 0xFF, 0xFF, 0xFF })]
         [InlineData(EntryType.t_bool, 1, 1, "True", new byte[] { 0x01 })]
+        [InlineData(EntryType.t_bool, 3, 3, "True;False;True", new byte[] { 1, 0, 1 })]
         [InlineData(EntryType.t_hexChar, 2, 2, "0AFF", new byte[] { 0x0A, 0xFF })]
         [InlineData(EntryType.t_u8, 3, 3, "10;20;30", new byte[] { 10, 20, 30 })]
         public void EntryConfTextAndBytes(EntryType type, byte length, ushort tab, string text, byte[] bytes)

@@ -75,7 +75,8 @@ namespace braroRia.ezDico
 		{
 			if (File.Exists(fileName))
 			{
-				StreamReader sr = new StreamReader(fileName);
+				// Disposed when the method leaves, also when a line fails to parse.
+				using StreamReader sr = new StreamReader(fileName);
 				string line = sr.ReadLine();
 				while (line != null)
 				{
@@ -567,12 +568,10 @@ namespace braroRia.ezDico
 						case EntryType.t_mem:
 							break;
 						case EntryType.t_bool:
-							// This assignment replaces the whole string instead of appending, so a
-							// bool table ends up showing only its last item.
 							if (bTab[i] == 0)
-								str = false.ToString();
+								str += false.ToString();
 							else
-								str = true.ToString();
+								str += true.ToString();
 							break;
 						case EntryType.t_u8:
 							str += bTab[i];
