@@ -1359,7 +1359,7 @@ namespace braroRia.ezComm
                 {// on le H
                     if (response.data[0] != (int)ezDicoTxH.e_TxH_TYPE2_RESPONSE)
                     {
-                        return null;
+                        break;
                     }
                 }
                 else if (bytesRxed == 2)
@@ -1369,7 +1369,7 @@ namespace braroRia.ezComm
                     respLen = response.data[1] + 2;
                     if (respLen > 32)
                     {
-                        return null;
+                        break;
                     }
                 }
 
@@ -1389,6 +1389,8 @@ namespace braroRia.ezComm
             }
             else
             {
+                if (closePort)
+                    sp.Close();
                 return null;
             }
 
