@@ -705,7 +705,7 @@ namespace braroRia.ezComm
         {
             // Flash commands use index 0xFF rather than a data-dictionary index. The single data
             // byte selects the flash operation.
-            return BuildSetRequest(ezDicoPeriph.e_CmdMSP, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession); 
+            return BuildSetRequest(ezDicoPeriph.e_CmdMSP, 0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession); 
         }
 
         /// <summary>
@@ -756,7 +756,7 @@ namespace braroRia.ezComm
             // to any peripheral passed in.
             byte[] data = new byte[1];
             data[0] = (byte)ezFlashCmd.e_SaveUserParam;
-            return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
+            return BuildSetRequest(periph, 0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
 
         /// <summary>
@@ -767,7 +767,7 @@ namespace braroRia.ezComm
         {
             byte[] data = new byte[1];
             data[0] = (byte)ezFlashCmd.e_SaveDefaultParam;
-            return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
+            return BuildSetRequest(periph, 0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
         
         /// <summary>
@@ -778,7 +778,7 @@ namespace braroRia.ezComm
         {
             byte[] data = new byte[1];
             data[0] = (byte)ezFlashCmd.e_RestoreUserParam;
-            return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
+            return BuildSetRequest(periph, 0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
 
         /// <summary>
@@ -789,7 +789,7 @@ namespace braroRia.ezComm
         {
             byte[] data = new byte[1];
             data[0] = (byte)ezFlashCmd.e_RestoreDefaultParam;
-            return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
+            return BuildSetRequest(periph, 0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
 
         /// <summary>
@@ -800,7 +800,7 @@ namespace braroRia.ezComm
         {
             byte[] data = new byte[1];
             data[0] = (byte)ezFlashCmd.e_EraseUserParam;
-            return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
+            return BuildSetRequest(periph, 0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
 
         /// <summary>
@@ -811,7 +811,7 @@ namespace braroRia.ezComm
         {
             byte[] data = new byte[1];
             data[0] = (byte)ezFlashCmd.e_EraseDefaultParam;
-            return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
+            return BuildSetRequest(periph, 0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
 
         /// <summary>
@@ -822,7 +822,7 @@ namespace braroRia.ezComm
         {
             byte[] data = new byte[1];
             data[0] = (byte)ezFlashCmd.e_RebootMsp;
-            return BuildSetRequest(periph, (short)0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
+            return BuildSetRequest(periph, 0xFF, (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD, 1, data, useSession);
         }
 
         /// <summary>
@@ -916,7 +916,7 @@ namespace braroRia.ezComm
             if (!useSession)
             {
                 // The length byte counts the bytes after the header and length bytes: 9 - 2 = 7.
-                req.data[1] = (byte)0x07;
+                req.data[1] = 0x07;
                 req.data[2] = (byte)requestType.getReqType;
                 req.data[3] = (byte)ezDicoSrc.e_Src_APP;               
                 //Data field
@@ -924,8 +924,8 @@ namespace braroRia.ezComm
                 // The 16-bit index is sent most significant byte first.
                 req.data[5] = (byte)((idx & 0xFF00) >> 8); //Idx MSB
                 req.data[6] = (byte)(idx & 0xFF); //Idx LSB
-                req.data[7] = (byte)ssIdx; //SubIdx
-                req.data[8] = (byte)dataLength; 
+                req.data[7] = ssIdx; //SubIdx
+                req.data[8] = dataLength; 
 
                 req.length = 0x09;
                 // Example: a 2-byte read expects 2 + 4 = 6 reply bytes. DecodeAck compares
@@ -935,32 +935,32 @@ namespace braroRia.ezComm
             else
             {
                 // 17 total bytes minus the header and length bytes gives 15.
-                req.data[1] = (byte)(7 + 8); ;
+                req.data[1] = 7 + 8;
                 req.data[2] = (byte)ezDicoRxC.e_RxC_DID_SESSION_REQUEST;
                 // Each session frame takes the next id. The id is a byte, so after 255 it wraps to
                 // 0.
                 req.data[3] = SessionId++;
                 //Len TRAME_SAP_TOTAL
-                req.data[4] = (byte)0;
+                req.data[4] = 0;
                 // 2 + 8 = 10, the count of bytes from the command code through the checksum: bytes
                 // 9 to 16 plus two.
-                req.data[5] = (byte)(2 + 8); //Len TRAME_SAP_TC
+                req.data[5] = 2 + 8; //Len TRAME_SAP_TC
                 //Len TRAME_SAP_DATA
-                req.data[6] = (byte)0;
-                req.data[7] = (byte)0;
-                req.data[8] = (byte)0;
+                req.data[6] = 0;
+                req.data[7] = 0;
+                req.data[8] = 0;
                 req.data[9] = (byte)requestType.getReqType;
                 req.data[10] = (byte)ezDicoSrc.e_Src_APP;
                 //Data Field
                 req.data[11] = (byte)idxPeriph;
                 req.data[12] = (byte)((idx & 0xFF00) >> 8); //Idx MSB
                 req.data[13] = (byte)(idx & 0xFF); //Idx LSB
-                req.data[14] = (byte)ssIdx; //SubIdx
-                req.data[15] = (byte)dataLength;
-                req.data[16] = (byte)0; //Checksum
+                req.data[14] = ssIdx; //SubIdx
+                req.data[15] = dataLength;
+                req.data[16] = 0; //Checksum
 
                 //calculate checsum
-                for(int i = 2; i <= (int)15; i++)
+                for(int i = 2; i <= 15; i++)
                 { 
                     req.data[16] += req.data[i];
                 }
@@ -1025,7 +1025,7 @@ namespace braroRia.ezComm
                 req.length = 9 + dataLength;
                 // A non-session write is acknowledged by a fixed 4-byte frame, whatever the
                 // payload size.
-                req.expectedResponseLength = (byte)(0x04);
+                req.expectedResponseLength = 0x04;
             }
             else
             {
@@ -1035,12 +1035,12 @@ namespace braroRia.ezComm
                 req.data[2] = (byte)ezDicoRxC.e_RxC_DID_SESSION_REQUEST;
                 req.data[3] = SessionId++;
                 //Len TRAME_SAP_TOTAL
-                req.data[4] = (byte)0;
+                req.data[4] = 0;
                 req.data[5] = (byte)(2 + 8 + dataLength); //Len TRAME_SAP_TC
                 //Len TRAME_SAP_DATA
-                req.data[6] = (byte)0;
-                req.data[7] = (byte)0;
-                req.data[8] = (byte)0;
+                req.data[6] = 0;
+                req.data[7] = 0;
+                req.data[8] = 0;
                 req.data[9] = (byte)requestType.setReqType;
                 req.data[10] = (byte)ezDicoSrc.e_Src_APP;
                 //Data Field
@@ -1063,7 +1063,7 @@ namespace braroRia.ezComm
 
                 req.length = 17 + dataLength;
                 // A session write acknowledgement is always 9 bytes, independent of the payload.
-                req.expectedResponseLength = (byte)(0x09);
+                req.expectedResponseLength = 0x09;
             }
 
             return req;
@@ -1115,7 +1115,7 @@ namespace braroRia.ezComm
                     req.data[9 + i] = data[i];
                 }
                 req.length = 9 + dataLength;
-                req.expectedResponseLength = (byte)(0x04);
+                req.expectedResponseLength = 0x04;
             }
             else
             {
@@ -1123,12 +1123,12 @@ namespace braroRia.ezComm
                 req.data[2] = (byte)ezDicoRxC.e_RxC_DID_SESSION_REQUEST;
                 req.data[3] = SessionId++;
                 //Len TRAME_SAP_TOTAL
-                req.data[4] = (byte)0;
+                req.data[4] = 0;
                 req.data[5] = (byte)(2 + 8 + dataLength); //Len TRAME_SAP_TC
                 //Len TRAME_SAP_DATA
-                req.data[6] = (byte)0;
-                req.data[7] = (byte)0;
-                req.data[8] = (byte)0;
+                req.data[6] = 0;
+                req.data[7] = 0;
+                req.data[8] = 0;
                 req.data[9] = (byte)requestType.setLostReqType;
                 req.data[10] = (byte)ezDicoSrc.e_Src_APP;
                 //Data Field
@@ -1152,7 +1152,7 @@ namespace braroRia.ezComm
                 req.length = 17 + dataLength;
                 // Zero means no reply is expected. manageSetRequest then returns immediately after
                 // sending, without waiting.
-                req.expectedResponseLength = (byte)(0x00);
+                req.expectedResponseLength = 0x00;
             }
 
             return req;
@@ -1168,7 +1168,7 @@ namespace braroRia.ezComm
         {
             // The receive buffer is allocated before sending, so it is sized from
             // expectedResponseLength, with one byte to spare.
-            ezRequestTrame resp = new ezRequestTrame((int)ezReq.expectedResponseLength + 1);
+            ezRequestTrame resp = new ezRequestTrame(ezReq.expectedResponseLength + 1);
             bool closePort = false;
 
             //On ouvre le port
@@ -1230,7 +1230,7 @@ namespace braroRia.ezComm
         {
             // Unlike the set path, the buffer here is exactly expectedResponseLength bytes, so the
             // read loop can never write past it.
-            ezRequestTrame resp = new ezRequestTrame((int)ezReq.expectedResponseLength);
+            ezRequestTrame resp = new ezRequestTrame(ezReq.expectedResponseLength);
             bool closePort = false;
 
             //On ouvre le port
