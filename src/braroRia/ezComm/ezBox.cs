@@ -50,8 +50,6 @@ namespace braroRia.ezComm
             // Entries that could not be read are left out of the result, so the returned DicoConf
             // can hold fewer entries than the dictionary that was read.
             ezDico.DicoConf newDico = new ezDico.DicoConf();
-            byte[] dataToSend = new byte[32];
-
             IEnumerable<ezDico.EntryDesc> ListeEntrees;
 
             // A null dicoToRead means the whole dictionary given to the constructor is read.
@@ -110,8 +108,6 @@ namespace braroRia.ezComm
         /// <returns> The value getted </returns>
         public ezDico.EntryConf getEntryConfig(ezDico.EntryDesc ed, SerialPort sp)
         {
-            byte[] dataToSend = new byte[32];
-
             // A null entry or port returns null, the same result as a failed read, so the caller
             // cannot tell them apart.
             if (ed == null || sp == null)
@@ -120,7 +116,7 @@ namespace braroRia.ezComm
             ezRequestTrame trameGet = ezRequestBuilder.BuildGetRequest(
                 ed._idxPeriph,
                 (short)ed._idx,
-                (byte)ed._ssIdx,
+                ed._ssIdx,
                 ed._length,
                 useSession);                    //build the request
 
@@ -172,8 +168,6 @@ namespace braroRia.ezComm
         /// <param name="sp"> Port to use </param>
         public void MajEntryConfig(ezDico.EntryConf ec, SerialPort sp)
         {
-            byte[] dataToSend = new byte[32];
-
             // A null entry or port leaves the entry unchanged, unlike a failed read, which clears
             // it.
             if (ec == null || sp == null)
@@ -182,7 +176,7 @@ namespace braroRia.ezComm
             ezRequestTrame trameGet = ezRequestBuilder.BuildGetRequest(
                 ec.eDesc._idxPeriph,
                 (short)ec.eDesc._idx,
-                (byte)ec.eDesc._ssIdx,
+                ec.eDesc._ssIdx,
                 ec.eDesc._length,
                 useSession);                    //build the request
 
@@ -255,8 +249,6 @@ namespace braroRia.ezComm
         /// <returns> True if the set is acknowledged </returns>
         public bool setEntryConfig(ezDico.EntryConf ec, SerialPort sp, bool ackNeeded)
         {
-            byte[] dataToSend = new byte[32];
-
             ezRequestTrame trameSet;
 
             // Only a set with an acknowledgement is built through BuildSetRequest; the other path
@@ -265,7 +257,7 @@ namespace braroRia.ezComm
                 trameSet = ezRequestBuilder.BuildSetRequest(
                     ec.eDesc._idxPeriph,
                     (short)ec.eDesc._idx,
-                    (byte)ec.eDesc._ssIdx,
+                    ec.eDesc._ssIdx,
                     ec.eDesc._length,
                     ec.getValueByteTab(),
                     useSession);                    //build the request
@@ -273,7 +265,7 @@ namespace braroRia.ezComm
                 trameSet = ezRequestBuilder.BuildSetLostRequest(
                     ec.eDesc._idxPeriph,
                     (short)ec.eDesc._idx,
-                    (byte)ec.eDesc._ssIdx,
+                    ec.eDesc._ssIdx,
                     ec.eDesc._length,
                     ec.getValueByteTab(),
                     useSession);                    //build the request
@@ -355,8 +347,8 @@ namespace braroRia.ezComm
             byte[] eWheel = new byte[8] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
             trameTemp = ezRequestBuilder.BuildSetRequest(
                 ezDicoPeriph.e_CmdMSP,
-                (byte)254,
-                (byte)1,
+                254,
+                1,
                 8,
                 eWheel,
                 this.useSession
@@ -385,8 +377,8 @@ namespace braroRia.ezComm
             byte[] eWheel = new byte[8] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
             trameTemp = ezRequestBuilder.BuildSetRequest(
                 p,
-                (byte)254,
-                (byte)1,
+                254,
+                1,
                 8,
                 eWheel,
                 this.useSession
@@ -395,13 +387,13 @@ namespace braroRia.ezComm
             ezRequestBuilder.manageSetRequest(sp, trameTemp);
             System.Threading.Thread.Sleep(300);
 
-            // For a given periph, the save is done by writing 1 to entry 255, sub-index 1, after
-            // the zero block is written to entry 254.
-            byte[] eWheel2 = new byte[1] { 1 };
+            // For a given periph, the save is done by writing the save-user flash command to
+            // entry 255, after the zero block is written to entry 254.
+            byte[] eWheel2 = new byte[1] { (byte)ezFlashCmd.e_SaveUserParam };
             trameTemp = ezRequestBuilder.BuildSetRequest(
                 p,
-                (byte)255,
-                (byte)1,
+                255,
+                (byte)ezDicoCmdMSP.e_BOX_GENERAL_CONFIGURATION_SET_FLASH_CMD,
                 1,
                 eWheel2,
                 this.useSession
@@ -455,11 +447,11 @@ namespace braroRia.ezComm
             // CommandMSP.
             ezDico.EntryDesc ed = new ezDico.EntryDesc(
                 ezDicoPeriph.e_CmdMSP,                                          // of the CommandMSP
-                (ushort)5,                                                      // CommandEBoxEntry
-                (byte)8,                                                        // ssidx = 8
+                5,                                                              // CommandEBoxEntry
+                8,                                                              // ssidx = 8
                 8,                                                              // taille : 8 caracteres
                 ezDico.EntryType.t_string,
-                (ushort)8
+                8
             );//searsh CommandEBoxEntry
 
             string idCommandEBoxEntry = string.Empty;
@@ -519,11 +511,11 @@ namespace braroRia.ezComm
             // sub-index 5 of the box periph, while the versions are still read from CommandMSP.
             ezDico.EntryDesc ed = new ezDico.EntryDesc(
                 ezDicoPeriph.e_Box,                                             // of the box periph
-                (ushort)5,                                                      // CommandEBoxEntry
-                (byte)5,                                                        // ssidx = 5
+                5,                                                              // CommandEBoxEntry
+                5,                                                              // ssidx = 5
                 8,                                                              // taille : 8 caracteres
                 ezDico.EntryType.t_string,
-                (ushort)8
+                8
             );//searsh CommandEBoxEntry
 
             string idCommandEBoxEntry = string.Empty;

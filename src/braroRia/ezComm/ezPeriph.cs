@@ -35,15 +35,13 @@ namespace braroRia.ezComm
             // A periph is always asked with the session byte, so the value starts at offset 8 of
             // the answer.
             bool session = true;
-            byte[] dataToSend = new byte[32];
-
             if (ed == null)
                 return null;
 
             ezRequestTrame trameGet = ezRequestBuilder.BuildGetRequest(
                 ed._idxPeriph,
                 (short)ed._idx,
-                (byte)ed._ssIdx,
+                ed._ssIdx,
                 ed._length,
                 session);                    //build the request
 

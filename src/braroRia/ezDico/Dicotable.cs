@@ -87,8 +87,7 @@ namespace braroRia.ezDico
 					line = line.Replace("}", "");
 					line = line.Replace(" ", "");
 					line = line.Replace("\"", "");
-					string entryStr = line;
-					string[] datas = entryStr.Split(new char[] { ',' });
+					string[] datas = line.Split(new char[] { ',' });
 
 					EntryDesc ed = new EntryDesc();
 					ed._idxPeriph = (ezDicoPeriph)Enum.Parse(typeof(ezDicoPeriph), datas[0]);
@@ -594,7 +593,7 @@ namespace braroRia.ezDico
 							str += u32.ToString();
 							break;
 						case EntryType.t_s32:
-							Int32 s32 = (0) + (bTab[4 * i + 3] << 24) + (bTab[4 * i + 2] << 16) + (bTab[4 * i + 1] << 8) + bTab[4 * i];
+							Int32 s32 = (bTab[4 * i + 3] << 24) + (bTab[4 * i + 2] << 16) + (bTab[4 * i + 1] << 8) + bTab[4 * i];
 							str += s32.ToString();
 							break;
 						case EntryType.t_string:
