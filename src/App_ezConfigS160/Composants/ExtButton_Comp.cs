@@ -133,9 +133,9 @@ namespace App_ezConfigS160.Composants
 
             // Each assignment fires the handlers that keep Empty <= Low <= Mid, so a later line
             // can move a value set by an earlier one.
-            nud_NivLowBattExt.Value = (decimal)((double)NiveauBatLowExt / 100.0);
-            nud_NivMidBattExt.Value = (decimal)((double)NiveauBatMidExt / 100.0);
-            nud_NivEmptyBattExt.Value = (decimal)((double)NiveauBatEmptyExt / 100.0);
+            nud_NivLowBattExt.Value = (decimal)(NiveauBatLowExt / 100.0);
+            nud_NivMidBattExt.Value = (decimal)(NiveauBatMidExt / 100.0);
+            nud_NivEmptyBattExt.Value = (decimal)(NiveauBatEmptyExt / 100.0);
 
         }
 
@@ -153,10 +153,10 @@ namespace App_ezConfigS160.Composants
             if (rb_LedStatusExt.Checked) ec.setValueString(true.ToString()); else ec.setValueString(false.ToString());
 
             ec = _dc.getEntryConf(ezDicoPeriph.e_RoueSTM, 5, 12);
-            ec.setValueString(tb_SocLoBatt.Text.ToString());
+            ec.setValueString(tb_SocLoBatt.Text);
 
             ec = _dc.getEntryConf(ezDicoPeriph.e_RoueSTM, 5, 14);
-            ec.setValueString(tb_SocMiBatt.Text.ToString());
+            ec.setValueString(tb_SocMiBatt.Text);
             Double d;
             d = (Double)nud_NivLowBattExt.Value;
             ec = _dc.getEntryConf(ezDicoPeriph.e_RoueSTM, 5, 13);
@@ -304,7 +304,7 @@ namespace App_ezConfigS160.Composants
         private void nud_NivMidBattExt_TextChanged(object sender, EventArgs e)
         {
             Double d1 = (Double)nud_NivMidBattExt.Value;
-            Double d2 = (Double)nud_NivLowBattExt.Value; ;
+            Double d2 = (Double)nud_NivLowBattExt.Value;
             // Lowering Mid below Low drags Low down. Low's own handler then lowers Empty if
             // needed.
             if (d1 < d2)

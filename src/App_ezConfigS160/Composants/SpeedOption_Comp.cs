@@ -476,7 +476,7 @@ namespace App_ezConfigS160.Composants
 
 				// A field above 60 gives more than the 6.0 Maximum of the NumericUpDown, and
 				// setting Value then throws ArgumentOutOfRangeException.
-				nud_SpeedPos1.Maximum = nud_SpeedPos2.Maximum = nud_SpeedNeg1.Maximum = nud_SpeedNeg2.Maximum = 6.0m;
+				nud_SpeedPos1.Maximum = nud_SpeedPos2.Maximum = nud_SpeedNeg1.Maximum = nud_SpeedNeg2.Maximum = (decimal)MAX_SPEED;
 				nud_SpeedPos1.Value = (decimal)(this.maxSpeedPos / 10.0);
 				nud_SpeedNeg1.Value = (decimal)(this.maxSpeedNeg / 10.0);
 			}
