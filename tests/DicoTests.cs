@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // L8 and L9: the dictionaries and the value conversions of their entries.
+    // The dictionaries and the value conversions of their entries.
     public class DicoTests
     {
         [Fact]

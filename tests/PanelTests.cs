@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // P8: each panel shows its entries and turns its controls back into entries.
+    // Each panel shows its entries and turns its controls back into entries.
     public class PanelTests
     {
         static EntryConf Entry(DicoConf dc, ushort idx, byte ssIdx)

@@ -47,7 +47,7 @@ namespace Tests
         }
     }
 
-    // P1 to P7: the registration dialog, then the main window as the program joins it.
+    // The registration dialog, then the main window as the program joins it.
     public class ProgramTests
     {
         [Fact]

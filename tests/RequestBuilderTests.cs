@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-    // L1: the frames ezRequestBuilder builds and the answers DecodeAck takes.
+    // The frames ezRequestBuilder builds and the answers DecodeAck takes.
     public class RequestBuilderTests
     {
         [Fact]

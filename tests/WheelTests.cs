@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests
 {
-    // L2 to L7 and L10, on the wheel stand-in that stubs/wheel starts (WHEEL_PORT).
+    // The wheel calls of the library, on the wheel stand-in that stubs/wheel starts (WHEEL_PORT).
     public class WheelTests
     {
         public static readonly string Port = Environment.GetEnvironmentVariable("WHEEL_PORT");
