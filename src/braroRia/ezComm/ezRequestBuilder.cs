@@ -1252,9 +1252,8 @@ namespace braroRia.ezComm
             //On attend la reponse
             int rxData = 0;
             DateTime tms = DateTime.Now;
-            DateTime tms1 = DateTime.Now;
             DateTime tms2 = DateTime.Now;
-            TimeSpan sp1 = (tms1 - tms);
+            TimeSpan sp1 = (DateTime.Now - tms);
 
             // The deadline is measured from after the send, and it is not extended when bytes
             // arrive.
@@ -1349,8 +1348,7 @@ namespace braroRia.ezComm
             response = new ezRequestTrame(respLen);
             int bytesRxed = 0;
             DateTime tms = DateTime.Now;
-            DateTime tms1 = DateTime.Now;
-            TimeSpan sp1 = (tms1 - tms);
+            TimeSpan sp1 = (DateTime.Now - tms);
             while ((bytesRxed < respLen) && ((sp1.TotalMilliseconds < timeOutms)))
             {
                 // The header is checked right after the first byte arrives. Anything other than a
